@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class MotionPlayer : MonoBehaviour
+{
+    public GameObject PlayerMesh;
+}
