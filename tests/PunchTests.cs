@@ -1,31 +1,61 @@
 using UnityEngine;
 using Xunit;
 
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 public class PunchTests
 {
+    readonly FightScene scene = new FightScene();
+    readonly InputScript input;
+
+    public PunchTests()
+    {
+        input = scene.Player1.Root.GetComponent<InputScript>();
+        scene.Fist.HitOnBool = true;
+    }
+
+    void Touch(Collider other)
+    {
+        scene.Fist.gameObject.SendMessage("OnTriggerEnter", other);
+    }
+
     [Fact]
     public void HeadPunchScoresOnTheOtherFightersHeadOnly()
     {
-        GameObject player = new GameObject("Player1");
-        InputScript input = player.AddComponent<InputScript>();
-        GameObject ownHead = new GameObject("Player1Head") { tag = "Head" };
-        GameObject enemyHead = new GameObject("Player2Head") { tag = "Head" };
-        GameObject fist = new GameObject("Fist");
-        HitDetector detector = fist.AddComponent<HitDetector>();
-        detector.OwnHead = ownHead.AddComponent<Collider>();
-        detector.OwnBody = new GameObject("Player1Body").AddComponent<Collider>();
-        detector.OwnLeftLeg = new GameObject("Player1LeftLeg").AddComponent<Collider>();
-        detector.OwnRightLeg = new GameObject("Player1RightLeg").AddComponent<Collider>();
-        detector.Player = player;
-        detector.HitOnBool = true;
         input.HeadPunchBool = true;
 
-        fist.SendMessage("OnTriggerEnter", detector.OwnHead);
+        Touch(scene.Player1.HeadCollider);
         Assert.False(input.HeadBool);
-        Assert.True(detector.HitOnBool);
+        Assert.True(scene.Fist.HitOnBool);
 
-        fist.SendMessage("OnTriggerEnter", enemyHead.AddComponent<Collider>());
+        Touch(scene.Player2.HeadCollider);
         Assert.True(input.HeadBool);
-        Assert.False(detector.HitOnBool);
+        Assert.False(scene.Fist.HitOnBool);
+    }
+
+    [Fact]
+    public void WrongTargetOrUnarmedFistScoresNothing()
+    {
+        input.BodyPunchBool = true;
+        Touch(scene.Player2.HeadCollider);
+        Assert.False(input.HeadBool);
+        Assert.False(input.BodyBool);
+        Assert.True(scene.Fist.HitOnBool);
+
+        scene.Fist.HitOnBool = false;
+        Touch(scene.Player2.BodyCollider);
+        Assert.False(input.BodyBool);
+    }
+
+    [Fact]
+    public void HitScoresOnceUntilRearmed()
+    {
+        input.BodyPunchBool = true;
+        Touch(scene.Player2.BodyCollider);
+        Assert.True(input.BodyBool);
+
+        input.BodyBool = false;
+        Touch(scene.Player2.BodyCollider);
+        Assert.False(input.BodyBool);
     }
 }
