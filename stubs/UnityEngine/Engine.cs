@@ -35,8 +35,7 @@ namespace UnityEngine
 
         public float GetFloat(string name)
         {
-            floats.TryGetValue(name, out float value);
-            return value;
+            return floats.GetValueOrDefault(name);
         }
     }
 
@@ -56,8 +55,7 @@ namespace UnityEngine
 
         public float GetBlendShapeWeight(int index)
         {
-            blendShapes.TryGetValue(index, out float value);
-            return value;
+            return blendShapes.GetValueOrDefault(index);
         }
     }
 
@@ -73,8 +71,7 @@ namespace UnityEngine
 
         public Texture GetTexture(string name)
         {
-            textures.TryGetValue(name, out Texture value);
-            return value;
+            return textures.GetValueOrDefault(name);
         }
 
         public void SetColor(string name, Color value)
@@ -84,8 +81,7 @@ namespace UnityEngine
 
         public Color GetColor(string name)
         {
-            colors.TryGetValue(name, out Color value);
-            return value;
+            return colors.GetValueOrDefault(name);
         }
     }
 
@@ -139,8 +135,7 @@ namespace UnityEngine
 
         public static string GetString(string key)
         {
-            values.TryGetValue(key, out string value);
-            return value ?? "";
+            return values.GetValueOrDefault(key) ?? "";
         }
 
         public static int GetInt(string key)
