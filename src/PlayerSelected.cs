@@ -41,8 +41,8 @@ public class PlayerSelected : MonoBehaviour {
 
 		// LastScene picks which saved profile fills slot 1: code 99 reads the "Player..." keys of
 		// your own fighter, code 101 reads the "Player1..." keys of a selected fighter. The enemy
-		// is always built second, after the player, so the cross-applied Defense reductions in
-		// PlayerStats and AIPlayerStats land in that order.
+		// is always built second, after the player, so AIPlayerStats can apply each fighter's
+		// Defense to the other's damage.
 		if (LastScene == 1) {
 			if (PlayerPrefs.GetInt ("YourFighter") == 0) {
 				PowerFunc (101,true);
@@ -807,11 +807,10 @@ public class PlayerSelected : MonoBehaviour {
 		
 		
 		
-		// Player2 damage is reduced here by the player's Defense, which only counts if
-		// AIPlayerStats has already set Player2 damage; Awake always builds the player before the
-		// enemy, so on first setup this scales whatever Player2 damage held before. Example:
-		// Defense 100 gives a factor of 1 - 100/500 = 0.8.
-		Player2.GetComponent<InputScript>().DamagePercentage = Player2.GetComponent<InputScript>().DamagePercentage * (1 - Defense / 500);
+		// Player2 damage is reduced by the player's Defense once AIPlayerStats has set it, since
+		// Awake always builds the player before the enemy. Example: Defense 100 gives a factor of
+		// 1 - 100/500 = 0.8.
+		PlayerDefense = Defense;
 		
 		// The boost is spent once per match: clearing BoostUsable here means a second PlayerStats
 		// call in the same session gets PowerBoost 0.
@@ -908,6 +907,7 @@ public class PlayerSelected : MonoBehaviour {
 		// PowerFunc(100,false) always follows the player call in Awake; reversing that order would
 		// let PlayerStats overwrite the reduction.
 		Player1.GetComponent<InputScript>().DamagePercentage = Player1.GetComponent<InputScript>().DamagePercentage * (1 - Defense / 500);
+		Player2.GetComponent<InputScript>().DamagePercentage = Player2.GetComponent<InputScript>().DamagePercentage * (1 - PlayerDefense / 500);
 	}
 	
 	
@@ -915,6 +915,7 @@ public class PlayerSelected : MonoBehaviour {
 	
 	float CounterAttackChance;
 	float MoreDmg;
+	float PlayerDefense;
 
 	float moreSustain;
 

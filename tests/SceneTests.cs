@@ -85,7 +85,7 @@ public class SceneTests
     [Fact]
     public void EnemyIsBuiltFromTheEnemyKeysAndCutsThePlayersDamage()
     {
-        FightScene scene = Awake("LastScene=1", "YourFighter=1", "PlayerPower=35", "PlayerSpeed=45",
+        FightScene scene = Awake("LastScene=1", "YourFighter=1", "PlayerPower=35", "PlayerSpeed=45", "PlayerDefense=100",
             "EnemyBoxerStyle=1", "EnemyPower=50", "EnemyHealth=80", "EnemyDefense=60", "EnemyStamina=20",
             "EnemySpeed=90", "EnemyPunchesOrKicks=0");
         StartScript start = scene.Manager.GetComponent<StartScript>();
@@ -96,7 +96,8 @@ public class SceneTests
         Assert.Equal(31f, Input(scene.Player1).EnemyBlockChanceBody, 4);
         // (15 + 35) × (0.5 + 45/225) × 0.5 = 17.5, cut by 60/500.
         Assert.Equal(15.4f, Input(scene.Player1).DamagePercentage, 3);
-        Assert.Equal(29.25f, Input(scene.Player2).DamagePercentage, 3);
+        // (15 + 50) × (0.5 + 90/225) × 0.5 = 29.25, cut by the player's 100/500.
+        Assert.Equal(23.4f, Input(scene.Player2).DamagePercentage, 3);
         // 50 + 5 × (50 + 80 + 60 + 20 + 90) / 500.
         Assert.Equal(53f, scene.Player2.Root.GetComponent<AI>().CounterAttackChance, 4);
     }
