@@ -198,7 +198,7 @@ public class PlayerSelected : MonoBehaviour {
 							Destroy(PLayer1Meshs[i]);
 						}
 					}
-					Player1.GetComponent<MotionPlayer>().PlayerMesh = PLayer1Meshs[Player1MeshInt];			//alligning mesh with motion
+					Player1.GetComponent<MotionPlayer>().PlayerMesh = PLayer1Meshs[Player1MeshInt];			//aligning mesh with motion
 					Player1.GetComponent<HealthScript>().PlayerMesh = PLayer1Meshs[Player1MeshInt];
 					
 					Player1Name.text = PlayerPrefs.GetString("Player1Surname");
@@ -364,8 +364,7 @@ public class PlayerSelected : MonoBehaviour {
 					
 					Debug.Log("CREATE ENEMY");
 					
-					// Holds the enemy mesh index despite its name.
-					int Player1MeshInt  = PlayerPrefs.GetInt("EnemyMeshInt");
+					int EnemyMeshInt  = PlayerPrefs.GetInt("EnemyMeshInt");
 					
 					int LastScene = PlayerPrefs.GetInt("LastScene");
 					
@@ -374,8 +373,8 @@ public class PlayerSelected : MonoBehaviour {
 					GetComponent<StartScript>().Player2YScale = PlayerPrefs.GetFloat("EnemyHeight");
 					
 					for (int i = 0; i < PLayer2Meshs.Length; i++) {
-						if (i == Player1MeshInt ) {
-							PLayer2Meshs[Player1MeshInt].SetActive(true);
+						if (i == EnemyMeshInt ) {
+							PLayer2Meshs[EnemyMeshInt].SetActive(true);
 						}
 						else {
 							// In the challenge scene unused enemy meshes are only hidden, so the
@@ -389,8 +388,8 @@ public class PlayerSelected : MonoBehaviour {
 							}
 						}
 					}
-					Player2.GetComponent<MotionPlayer>().PlayerMesh = PLayer2Meshs[Player1MeshInt];
-					Player2.GetComponent<HealthScript>().PlayerMesh = PLayer2Meshs[Player1MeshInt];
+					Player2.GetComponent<MotionPlayer>().PlayerMesh = PLayer2Meshs[EnemyMeshInt];
+					Player2.GetComponent<HealthScript>().PlayerMesh = PLayer2Meshs[EnemyMeshInt];
 					
 					Player2Name.text = PlayerPrefs.GetString("EnemySurname");
 					WinBoard.GetComponent<WinBoard>().NamePlayer2.text = Player2Name.text;
@@ -460,10 +459,10 @@ public class PlayerSelected : MonoBehaviour {
 					
 					
 					if(PlayerPrefs.GetInt ("EnemyMeshInt") == 0){
-						PLayer2Meshs[Player1MeshInt].GetComponent<SkinnedMeshRenderer>().SetBlendShapeWeight(5,PlayerPrefs.GetFloat ("EnemyFat"));
-						PLayer2Meshs[Player1MeshInt].GetComponent<SkinnedMeshRenderer>().SetBlendShapeWeight(6,PlayerPrefs.GetFloat ("EnemyMuscle"));
-						PLayer2Meshs[Player1MeshInt].GetComponent<SkinnedMeshRenderer>().SetBlendShapeWeight(7,PlayerPrefs.GetFloat ("EnemySlim"));
-						PLayer2Meshs[Player1MeshInt].GetComponent<SkinnedMeshRenderer>().SetBlendShapeWeight(8,PlayerPrefs.GetFloat ("EnemyShortLength"));
+						PLayer2Meshs[EnemyMeshInt].GetComponent<SkinnedMeshRenderer>().SetBlendShapeWeight(5,PlayerPrefs.GetFloat ("EnemyFat"));
+						PLayer2Meshs[EnemyMeshInt].GetComponent<SkinnedMeshRenderer>().SetBlendShapeWeight(6,PlayerPrefs.GetFloat ("EnemyMuscle"));
+						PLayer2Meshs[EnemyMeshInt].GetComponent<SkinnedMeshRenderer>().SetBlendShapeWeight(7,PlayerPrefs.GetFloat ("EnemySlim"));
+						PLayer2Meshs[EnemyMeshInt].GetComponent<SkinnedMeshRenderer>().SetBlendShapeWeight(8,PlayerPrefs.GetFloat ("EnemyShortLength"));
 					}
 					
 					
@@ -552,7 +551,7 @@ public class PlayerSelected : MonoBehaviour {
 							Destroy(PLayer1Meshs[i]);
 						}
 					}
-					Player1.GetComponent<MotionPlayer>().PlayerMesh = PLayer1Meshs[0];			//alligning mesh with motion
+					Player1.GetComponent<MotionPlayer>().PlayerMesh = PLayer1Meshs[0];			//aligning mesh with motion
 					Player1.GetComponent<HealthScript>().PlayerMesh = PLayer1Meshs[0];
 					
 					Player1Name.text = PlayerPrefs.GetString("PlayerSurName");
@@ -569,9 +568,9 @@ public class PlayerSelected : MonoBehaviour {
 						TatSwitcher = 1;
 					}
 					
-					Texture Tatttext = Resources.Load("Tattoos/Tattoo" + TatSwitcher) as Texture;
+					Texture TattooText = Resources.Load("Tattoos/Tattoo" + TatSwitcher) as Texture;
 					
-					Player1Body.SetTexture("_Overlay2", Tatttext);
+					Player1Body.SetTexture("_Overlay2", TattooText);
 					
 					
 					
@@ -721,9 +720,9 @@ public class PlayerSelected : MonoBehaviour {
 			
 			// Damage is scaled by the LIFE upgrade, read a second time, not by a separate damage
 			// key.
-			float Boost = LifeBoostInt2;
+			float DamageBoost = LifeBoostInt2;
 			
-			Boost *= 2.5f;
+			DamageBoost *= 2.5f;
 			
 			
 			int StaminaBoostInt = PlayerPrefs.GetInt("STAMINA");
@@ -751,12 +750,12 @@ public class PlayerSelected : MonoBehaviour {
 				// Base damage example: Power 50, Speed 90, no boosts or bias gives (15 + 50) *
 				// (0.5 + 0.4) * 0.5 = 29.25. A bias of 1 or more drives the weaker attack to zero
 				// or below.
-				Player1.GetComponent<InputScript>().DamagePercentage =  (15 + Power) * (0.5f + Speed / 225.0f) * 0.5f * (1 + PowerBoost/100) * (1 + (Boost/100)) * (1 + PuncheOrKicks) ;
-				Player1.GetComponent<InputScript>().DamagePercentageKicks =  (15 + Power) * (0.5f + Speed / 225.0f) * 0.5f * (1 + PowerBoost/100) * (1 + (Boost/100)) * (1 - PuncheOrKicks) ;
+				Player1.GetComponent<InputScript>().DamagePercentage =  (15 + Power) * (0.5f + Speed / 225.0f) * 0.5f * (1 + PowerBoost/100) * (1 + (DamageBoost/100)) * (1 + PuncheOrKicks) ;
+				Player1.GetComponent<InputScript>().DamagePercentageKicks =  (15 + Power) * (0.5f + Speed / 225.0f) * 0.5f * (1 + PowerBoost/100) * (1 + (DamageBoost/100)) * (1 - PuncheOrKicks) ;
 			}
 			else {
-				Player1.GetComponent<InputScript>().DamagePercentage =  (15 + Power) * (0.5f + Speed / 225.0f) * 0.5f * (1 + PowerBoost/100) * (1 + (Boost/100)) * (1 - PuncheOrKicks) ;
-				Player1.GetComponent<InputScript>().DamagePercentageKicks =  (15 + Power) * (0.5f + Speed / 225.0f) * 0.5f * (1 + PowerBoost/100) * (1 + (Boost/100)) * (1 + PuncheOrKicks) ;
+				Player1.GetComponent<InputScript>().DamagePercentage =  (15 + Power) * (0.5f + Speed / 225.0f) * 0.5f * (1 + PowerBoost/100) * (1 + (DamageBoost/100)) * (1 - PuncheOrKicks) ;
+				Player1.GetComponent<InputScript>().DamagePercentageKicks =  (15 + Power) * (0.5f + Speed / 225.0f) * 0.5f * (1 + PowerBoost/100) * (1 + (DamageBoost/100)) * (1 + PuncheOrKicks) ;
 			}
 			
 			Player1.GetComponent<HealthScript>().lifePercentage = LifeP  * (1 + PowerBoost/100) * (1 + (LifeBoost/100)) ;
@@ -1012,7 +1011,7 @@ public class PlayerSelected : MonoBehaviour {
 			}
 			
 			
-			//NANES DE MENU
+			//MENU NAMES
 			
 		case "white":
 			{
