@@ -53,8 +53,7 @@ public class PlayerSelected : MonoBehaviour {
 			PowerFunc (100,false);			//create enemy
 		}
 		if (LastScene == 2) {				//player selected
-			int TOURNAMENTPLAYER = PlayerPrefs.GetInt("TOURNAMENTPLAYER");
-			if (TOURNAMENTPLAYER == 1000) {
+			if (PlayerPrefs.GetInt("TOURNAMENTPLAYER") == 1000) {
 				PowerFunc(99,true);
 			}
 			else {
@@ -287,7 +286,7 @@ public class PlayerSelected : MonoBehaviour {
 					
 					// Blend shapes 5 to 8 are set only on mesh 0; other meshes keep their default
 					// body shape.
-					if(PlayerPrefs.GetInt ("Player1MeshInt") == 0){
+					if(Player1MeshInt == 0){
 						PLayer1Meshs[Player1MeshInt].GetComponent<SkinnedMeshRenderer>().SetBlendShapeWeight(5,PlayerPrefs.GetFloat ("Player1Fat"));
 						PLayer1Meshs[Player1MeshInt].GetComponent<SkinnedMeshRenderer>().SetBlendShapeWeight(6,PlayerPrefs.GetFloat ("Player1Muscle"));
 						PLayer1Meshs[Player1MeshInt].GetComponent<SkinnedMeshRenderer>().SetBlendShapeWeight(7,PlayerPrefs.GetFloat ("Player1Slim"));
@@ -458,7 +457,7 @@ public class PlayerSelected : MonoBehaviour {
 					
 					
 					
-					if(PlayerPrefs.GetInt ("EnemyMeshInt") == 0){
+					if(EnemyMeshInt == 0){
 						PLayer2Meshs[EnemyMeshInt].GetComponent<SkinnedMeshRenderer>().SetBlendShapeWeight(5,PlayerPrefs.GetFloat ("EnemyFat"));
 						PLayer2Meshs[EnemyMeshInt].GetComponent<SkinnedMeshRenderer>().SetBlendShapeWeight(6,PlayerPrefs.GetFloat ("EnemyMuscle"));
 						PLayer2Meshs[EnemyMeshInt].GetComponent<SkinnedMeshRenderer>().SetBlendShapeWeight(7,PlayerPrefs.GetFloat ("EnemySlim"));
@@ -551,8 +550,8 @@ public class PlayerSelected : MonoBehaviour {
 							Destroy(PLayer1Meshs[i]);
 						}
 					}
-					Player1.GetComponent<MotionPlayer>().PlayerMesh = PLayer1Meshs[0];			//aligning mesh with motion
-					Player1.GetComponent<HealthScript>().PlayerMesh = PLayer1Meshs[0];
+					Player1.GetComponent<MotionPlayer>().PlayerMesh = PLayer1Meshs[YourFighterInt];			//aligning mesh with motion
+					Player1.GetComponent<HealthScript>().PlayerMesh = PLayer1Meshs[YourFighterInt];
 					
 					Player1Name.text = PlayerPrefs.GetString("PlayerSurName");
 					WinBoard.GetComponent<WinBoard>().NamePlayer1.text = Player1Name.text;
@@ -703,45 +702,23 @@ public class PlayerSelected : MonoBehaviour {
 		
 		
 		if (LastScene == 10) {
-			int BoostUsable = PlayerPrefs.GetInt("BoostUsable");
-			
 			// Each unit of BoostUsable adds half a percent to every stat. Example: BoostUsable 20
 			// gives PowerBoost 10, so each factor is 1.1.
-			float PowerBoost = BoostUsable/2f;
-			
-			int LifeBoostInt = PlayerPrefs.GetInt("LIFE");
-			
-			float LifeBoost = LifeBoostInt;
+			float PowerBoost = PlayerPrefs.GetInt("BoostUsable")/2f;
 			
 			// Each upgrade level here is worth 2.5%. Example: LIFE 4 gives 10, so a factor of 1.1.
-			LifeBoost *= 2.5f;
-			
-			int LifeBoostInt2 = PlayerPrefs.GetInt("LIFE");
+			float LifeBoost = PlayerPrefs.GetInt("LIFE") * 2.5f;
 			
 			// Damage is scaled by the LIFE upgrade, read a second time, not by a separate damage
 			// key.
-			float DamageBoost = LifeBoostInt2;
-			
-			DamageBoost *= 2.5f;
+			float DamageBoost = PlayerPrefs.GetInt("LIFE") * 2.5f;
 			
 			
-			int StaminaBoostInt = PlayerPrefs.GetInt("STAMINA");
+			float StaminaBoost = PlayerPrefs.GetInt("STAMINA") * 2.5f;
 			
-			float StaminaBoost = StaminaBoostInt;
+			float SpeedBoost = PlayerPrefs.GetInt("SPEED") * 2.5f;
 			
-			StaminaBoost *= 2.5f;
-			
-			int SPEEDInt = PlayerPrefs.GetInt("SPEED");
-			
-			float SpeedBoost = SPEEDInt;
-			
-			SpeedBoost *= 2.5f;
-			
-			int DefenseBoostInt = PlayerPrefs.GetInt("DEFENSE");
-			
-			float DefenseBoost = DefenseBoostInt;
-			
-			DefenseBoost *= 2.5f;
+			float DefenseBoost = PlayerPrefs.GetInt("DEFENSE") * 2.5f;
 			
 			
 			if (PuncheOrKicks <= 0) {
@@ -780,9 +757,7 @@ public class PlayerSelected : MonoBehaviour {
 				MoreDmg = 1f;
 			}
 			
-			int BoostUsable = PlayerPrefs.GetInt("BoostUsable");
-			
-			float PowerBoost = BoostUsable/2f;
+			float PowerBoost = PlayerPrefs.GetInt("BoostUsable")/2f;
 			
 			if (PuncheOrKicks <= 0) {
 				PuncheOrKicks *= -1;
@@ -832,13 +807,9 @@ public class PlayerSelected : MonoBehaviour {
 		
 		
 		if (LastScene == 10) {
-			int AIReducDmginPercentage = PlayerPrefs.GetInt("REDUCEDDAMAGE");
-
-			float AIReducDmg = AIReducDmginPercentage;
-
 			// Each REDUCEDDAMAGE level cuts enemy damage by 2.5%; 40 levels or more bring it to
 			// zero or below.
-			AIReducDmg *= 2.5f;
+			float AIReducDmg = PlayerPrefs.GetInt("REDUCEDDAMAGE") * 2.5f;
 
 			if (PuncheOrKicks <= 0) {
 				PuncheOrKicks *= -1;
