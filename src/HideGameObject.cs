@@ -10,7 +10,7 @@ public class HideGameObject : MonoBehaviour
     public void HideThisGO()
     {
         
-        GameObjectToHide.gameObject.SetActive(false);
+        GameObjectToHide.SetActive(false);
         
 
     }

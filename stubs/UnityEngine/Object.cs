@@ -60,11 +60,6 @@ namespace UnityEngine
 
         public bool activeSelf { get; private set; } = true;
 
-        public GameObject gameObject
-        {
-            get { return this; }
-        }
-
         public void SetActive(bool value)
         {
             activeSelf = value;
