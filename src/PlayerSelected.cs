@@ -709,9 +709,8 @@ public class PlayerSelected : MonoBehaviour {
 			// Each upgrade level here is worth 2.5%. Example: LIFE 4 gives 10, so a factor of 1.1.
 			float LifeBoost = PlayerPrefs.GetInt("LIFE") * 2.5f;
 			
-			// Damage is scaled by the LIFE upgrade, read a second time, not by a separate damage
-			// key.
-			float DamageBoost = PlayerPrefs.GetInt("LIFE") * 2.5f;
+			// Damage is scaled by the LIFE upgrade too, not by a separate damage key.
+			float DamageBoost = LifeBoost;
 			
 			
 			float StaminaBoost = PlayerPrefs.GetInt("STAMINA") * 2.5f;
